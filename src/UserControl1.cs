@@ -11,10 +11,10 @@ namespace TwainActiveX
         //对象安全性
         #region "ObjectSafety GUIDs"
         private const string _IID_IDispatch = "{00020400-0000-0000-C000-000000000046}";
-        private const string _IID_IDispatchEx = "{9BB4CF32-145B-4032-A7D7-779E1B6F2806}";
+        private const string _IID_IDispatchEx = "{A6EF9860-C720-11D0-9337-00A0C90DCAA9}";
         private const string _IID_IPersistStorage = "{0000010A-0000-0000-C000-000000000046}";
         private const string _IID_IPersistStream = "{00000109-0000-0000-C000-000000000046}";
-        private const string _IID_IPersistPropertyBag = "{16962984-5F7F-4989-81FF-6F404034BB91}";
+        private const string _IID_IPersistPropertyBag = "{37D84F60-42CB-11CE-8135-00AA004BB851}";
         #endregion
         #region "ObjectSafety Constants & Vars"
         private const int INTERFACESAFE_FOR_UNTRUSTED_CALLER = 0x1;
@@ -189,6 +189,7 @@ namespace TwainActiveX
 
         public void SetParam(string paramName, string value)
         {
+            GetType().GetProperty(paramName).SetValue(this, value, null);
         }
 
         public void SetParam(string className, string paramName, object value)
