@@ -214,11 +214,13 @@ namespace TwainActiveX
 
                             CommonDefs.FileNameStruct Nm = (CommonDefs.FileNameStruct)Marshal.PtrToStructure((*pointer).lpFileNm, typeof(CommonDefs.FileNameStruct));
                             this.ScannedFileName = Nm.strFileName;
+                            frm.Dispose();
                             return;
                         }
                     }
                 }
             }
+            frm.Dispose();
         }
 
         public string s1
@@ -279,7 +281,7 @@ namespace TwainActiveX
                 }
                 string sValue = string.Empty;
                 sValue = value.Trim();
-                SetRes(short.Parse(sValue));
+                SetRes(short.TryParse(sValue, out short sRes) ? sRes : SRES_300);
             }
         }
 
@@ -407,7 +409,7 @@ namespace TwainActiveX
                 }
                 string sValue = string.Empty;
                 sValue = value.Trim();
-                SetThreshold(short.Parse(sValue));
+                SetThreshold(short.TryParse(sValue, out short sThr) ? sThr : (short)0);
             }
         }
 
