@@ -526,9 +526,9 @@ namespace TwainActiveX
             }
         }
 
-        private void SetBlankSkip(string sSrc)
+        private void SetBlankSkip(string sBlankSkip)
         {
-            if ("enable".Equals(sSrc.ToLower()))
+            if ("enable".Equals(sBlankSkip.ToLower()))
                 _BlankSkip = BLANK_PAGE_SKIP_ENABLE;
             else
                 _BlankSkip = BLANK_PAGE_SKIP_DISABLE;
@@ -545,9 +545,9 @@ namespace TwainActiveX
             }
         }
 
-        private void SetMultiFeed(string sSrc)
+        private void SetMultiFeed(string sMultiFeed)
         {
-            if ("enable".Equals(sSrc.ToLower()))
+            if ("enable".Equals(sMultiFeed.ToLower()))
                 _MultiFeed = MULTIFEED_ENABLE;
             else
                 _MultiFeed = MULTIFEED_DISABLE;
@@ -564,9 +564,9 @@ namespace TwainActiveX
             }
         }
 
-        private void SetContinuousScan(string sSrc)
+        private void SetContinuousScan(string sContinuousScan)
         {
-            if ("enable".Equals(sSrc.ToLower()))
+            if ("enable".Equals(sContinuousScan.ToLower()))
                 _ContinuousScan = CONTINUOUS_SCAN_ENABLE;
             else
                 _ContinuousScan = CONTINUOUS_SCAN_DISABLE;
