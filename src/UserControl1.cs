@@ -279,9 +279,7 @@ namespace TwainActiveX
                     _Resolution = SRES_300;
                     return;
                 }
-                string sValue = string.Empty;
-                sValue = value.Trim();
-                SetRes(short.TryParse(sValue, out short sRes) ? sRes : SRES_300);
+                SetRes(short.TryParse(value.Trim(), out short sRes) ? sRes : SRES_300);
             }
         }
 
@@ -407,9 +405,7 @@ namespace TwainActiveX
                     _Threshold = THRESHOLD_LEVEL_NORMAL;
                     return;
                 }
-                string sValue = string.Empty;
-                sValue = value.Trim();
-                SetThreshold(short.TryParse(sValue, out short sThr) ? sThr : (short)0);
+                SetThreshold(short.TryParse(value.Trim(), out short sThr) ? sThr : (short)0);
             }
         }
 
