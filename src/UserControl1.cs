@@ -212,7 +212,7 @@ namespace TwainActiveX
                         {
                             frm.ShowDialog();
 
-                            CommonDefs.FileNameStruct Nm = (CommonDefs.FileNameStruct)Marshal.PtrToStructure((*pointer).lpFileNm, typeof(CommonDefs.FileNameStruct));
+                            CommonDefs.FileNameStruct Nm = (CommonDefs.FileNameStruct)Marshal.PtrToStructure(pointer->lpFileNm, typeof(CommonDefs.FileNameStruct));
                             this.ScannedFileName = Nm.strFileName;
                             frm.Dispose();
                             return;
